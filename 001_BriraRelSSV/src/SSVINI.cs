@@ -1,0 +1,78 @@
+using System.Text;
+using System.IO;
+
+namespace BriraRel.SSV
+{
+    /// <summary>
+    /// Each call opens a new FileStream and hands it to SSVINIStream. The most recent stream stays
+    /// referenced in ssvis.
+    /// </summary>
+    internal class SSVINI
+    {
+        SSVINIStream ssvis;
+        /// <summary>
+        /// On .NET Framework, Encoding.Default is the system ANSI code page. Files read or written
+        /// here depend on the regional settings of the machine.
+        /// </summary>
+        Encoding _enc = Encoding.Default;
+        /// <summary>
+        /// Tworzy nową instancje klasy SSVINI
+        /// </summary>
+        public SSVINI()
+        { }
+        /// <summary>
+        /// Otwiera plik w formacie SSVINI
+        /// </summary>
+        /// <param name="path">Ścieżka dostępu do pliku.</param>
+        public SSVTable Open(string path)
+        {
+            // OpenOrCreate means a missing path creates an empty file instead of throwing. The
+            // stream is not closed in this method.
+            ssvis = new SSVINIStream(new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite),_enc);
+            return ssvis.Load();
+        }
+        /// <summary>
+        /// Ładuje plik jako SSVSet
+        /// </summary>
+        public SSVSet OpenSet(string path)
+        {
+            ssvis = new SSVINIStream(new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite),_enc);
+            return ssvis.LoadSet();
+        }
+        /// <summary>
+        /// Otwiera plik w formacie SSVINI
+        /// </summary>
+        /// <param name="path">Ścieżka dostępu do pliku.</param>
+        public SSVWierszeList Open(string path, ref SSVKolumnyList kolumny)
+        {
+            // The caller's column list is replaced by the loaded table's list, so the returned
+            // rows and the caller's columns share one list object.
+            SSVTable a = Open(path);
+            kolumny = a.Kolumny;
+            return a.Wiersze;
+        }
+        /// <summary>
+        /// Zapisuje tabelę jako SSVINI.
+        /// </summary>
+        /// <param name="path">Ścieżka dostępu do pliku docelowego.</param>
+        /// <param name="ssvtable">Tabela do zapisu.</param>
+        public void Save(string path, SSVTable ssvtable)
+        {
+            // FileMode.Create truncates an existing file before writing.
+            ssvis = new SSVINIStream(new FileStream(path, FileMode.Create, FileAccess.ReadWrite),_enc);
+            ssvis.Save(ssvtable);
+            ssvis.Close();
+        }
+        /// <summary>
+        /// Zapisuje SSVSet jako plik INI
+        /// </summary>
+        public void SaveSet(string path, SSVSet ssvset)
+        {
+            // Same as Save: any existing file is truncated, and the stream is closed once writing
+            // finishes.
+            ssvis = new SSVINIStream(new FileStream(path, FileMode.Create, FileAccess.ReadWrite), _enc);
+            ssvis.Save(ssvset);
+            ssvis.Close();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace BriraRel.SSV
+{
+    class SSVMySQL
+    {
+        public void SaveInDB(SSVTable ssvtable)
+        {
+        }
+    }
+}
