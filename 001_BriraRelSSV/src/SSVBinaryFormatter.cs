@@ -44,6 +44,7 @@ namespace BriraRel.SSV
             SSVTable ssv = new SSVTable();
             ssv.kolumny = o2.kolumny;
             ssv.wiersze = o2.wiersze;
+            ssv.NazwaTabeli = o2.nazwaTabeli;
 
             return ssv;
         }

@@ -22,6 +22,7 @@ namespace BriraRel.SSV
         private int _akt_zapis;
         private SSVTable _data;
         private Encoding _encoding;
+        private string _nastepna_nazwa;
 
         public SSVINIStream(Stream stream, Encoding enc)
         {
@@ -162,12 +163,15 @@ namespace BriraRel.SSV
         /// </summary>
         public SSVTable Load()
         {
-            _stream.Position = 0;
-            _sr = new StreamReader(_stream, _encoding);
+            if (_sr == null)
+            {
+                _stream.Position = 0;
+                _sr = new StreamReader(_stream, _encoding);
+            }
 
             SSVTable temp = new SSVTable();
             temp.AddColumn("ID");
-            temp.NazwaTabeli = "Tabela1";
+            temp.NazwaTabeli = _nastepna_nazwa ?? "Tabela1";
 
             while (!_sr.EndOfStream)
             {
@@ -176,10 +180,10 @@ namespace BriraRel.SSV
                 {
                     if(row[0] == '[')
                     {
-                        if (temp.IloscRows > 0) return temp;
-                        
                         int indexOf = row.IndexOf("]");
-                        temp.NazwaTabeli = row.Substring(1, indexOf - 1).Trim();
+                        _nastepna_nazwa = row.Substring(1, indexOf - 1).Trim();
+                        if (temp.IloscRows > 0) return temp;
+                        temp.NazwaTabeli = _nastepna_nazwa;
                     }
                     else
                     {
@@ -204,6 +208,7 @@ namespace BriraRel.SSV
             while (t != null)
             {
                 ret.Add(t);
+                t = Load();
             }
 
             return ret;

@@ -80,7 +80,7 @@ namespace BriraRel.SSV
         // kontruktor 3
         public SSVSet(DataSet dataset)
         {
-            _namespace = dataset.Namespace;
+            _namespace = dataset.DataSetName;
             ReadDataSet(dataset);
         }
 

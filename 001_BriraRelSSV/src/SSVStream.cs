@@ -192,7 +192,7 @@ namespace BriraRel.SSV
             if (nextSeparatorPosition == -1)
             {
                 startSeparatorPosition = data.Length;
-                return data.Substring(fromQuote);
+                return data.Substring(fromQuote).Trim();
             }
 
             startSeparatorPosition = nextSeparatorPosition;
@@ -204,7 +204,7 @@ namespace BriraRel.SSV
         /// </summary>
         private int FindSingleQuote(string data, int startFrom)
         {
-            int X = startFrom - 2;
+            int X = startFrom - 1;
             for (; (X = X + 1) < data.Length; )
             {
                 if (data[X] == '"')
@@ -299,7 +299,7 @@ namespace BriraRel.SSV
 
         internal void ZapiszPlik(string specyfikacja, SSVWierszeList wiersze)
         {
-            stream.Position = 0;
+            stream.SetLength(0);
             StreamWriter writer = new StreamWriter(stream);
             writer.WriteLine(specyfikacja);
 

@@ -237,7 +237,6 @@ namespace BriraRel.SSV
             // The header specification is built from the current columns, then the rows are
             // written.
             ssvs.ZapiszPlik(SSVStatyczne.ZrobSpecyfikacje(this.kolumny), this.wiersze);
-            ssvs.Dispose();
         }
         /// <summary>
         /// Zapisuje tabelę do pliku w formacie SSVINI.
@@ -783,7 +782,7 @@ namespace BriraRel.SSV
         {
             int IDkolumny = KolumnaID;
             for (int i = 0; i < this.IloscRows; i++)
-                if (IDWiersza.ToString() == wiersze[i][0].ToString()) return i;
+                if (IDWiersza.ToString() == wiersze[i][IDkolumny].ToString()) return i;
             throw new SSVNotInArray();
         }
         private int NumerKolumny(string nazwa)
