@@ -37,6 +37,8 @@ namespace Hasla
             this.lista1 = new Hasla.Kontrolki.Lista();
             this.b_exit = new Hasla.Kontrolki.SpecialButton();
             this.b_add = new Hasla.Kontrolki.SpecialButton();
+            this.b_opcje = new Hasla.Kontrolki.SpecialButton();
+            this.b_block = new Hasla.Kontrolki.SpecialButton();
             this.SuspendLayout();
 
             #region toolTip
@@ -108,6 +110,30 @@ namespace Hasla
             this.toolTip1.SetToolTip(this.b_add, resources.GetString("b_add.ToolTip"));
             this.b_add.Click += new System.EventHandler(this.b_add_Click);
             #endregion
+
+            #region b_opcje
+            this.b_opcje.AccessibleDescription = null;
+            this.b_opcje.AccessibleName = null;
+            this.b_opcje.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            resources.ApplyResources(this.b_opcje, "b_opcje");
+            this.b_opcje.BackColor = System.Drawing.Color.Transparent;
+            this.b_opcje.Name = "b_opcje";
+            this.b_opcje.PressedButton = false;
+            this.toolTip1.SetToolTip(this.b_opcje, resources.GetString("b_opcje.ToolTip"));
+            this.b_opcje.Click += new System.EventHandler(this.b_opcje_Click);
+            #endregion
+
+            #region b_block
+            this.b_block.AccessibleDescription = null;
+            this.b_block.AccessibleName = null;
+            this.b_block.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            resources.ApplyResources(this.b_block, "b_block");
+            this.b_block.BackColor = System.Drawing.Color.Transparent;
+            this.b_block.Name = "b_block";
+            this.b_block.PressedButton = false;
+            this.toolTip1.SetToolTip(this.b_block, resources.GetString("b_block.ToolTip"));
+            this.b_block.Click += new System.EventHandler(this.b_block_Click);
+            #endregion
             #region form
             this.AccessibleDescription = null;
             this.AccessibleName = null;
@@ -119,7 +145,10 @@ namespace Hasla
             this.Controls.Add(this.lista1);
             this.Controls.Add(this.b_exit);
             this.Controls.Add(this.b_add);
+            this.Controls.Add(this.b_opcje);
+            this.Controls.Add(this.b_block);
             this.DoubleBuffered = true;
+            this.KeyPreview = true;
             this.Font = null;
             this.Name = "Form1";
             this.Tag = "Form1";
@@ -136,6 +165,8 @@ namespace Hasla
         private Hasla.Kontrolki.SpecialButton b_exit;
         public Hasla.Kontrolki.Lista lista1;
         private Hasla.Kontrolki.SpecialButton b_add;
+        private Hasla.Kontrolki.SpecialButton b_opcje;
+        private Hasla.Kontrolki.SpecialButton b_block;
         private Hasla.Kontrolki.SpecialButton bDelete;
         private Hasla.Kontrolki.SpecialButton bEdit;
         private System.Windows.Forms.ToolTip toolTip1;

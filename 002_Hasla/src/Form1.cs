@@ -173,7 +173,7 @@ namespace Hasla
 
             if (lista1._lista.SelectedIndices.Count > 0)
             {
-                n = lista1._lista.SelectedIndices[0];
+                n = (int)lista1._lista.SelectedItems[0].Tag;
             }
             else
             {
@@ -190,17 +190,17 @@ namespace Hasla
                     add.prz.t_haslo.Text = lista1.rekordy[n].Haslo.ToString();
                     add.prz.t_mejl.Text = lista1.rekordy[n].Mail.ToString();
                     add.prz.t_link.Text = lista1.rekordy[n].Link.ToString();
-                    add.ShowDialog();
-                    // The record is rebuilt from the dialog fields even if the dialog was
-                    // cancelled.
+                    // A cancelled dialog leaves the record as it was.
+                    if (add.ShowDialog() != DialogResult.OK)
+                        return;
                     Rekord r = new Rekord();
                     r.Nazwa = add.prz.t_nazwa.Text;
                     r.Login = add.prz.t_login.Text;
                     r.Haslo = add.prz.t_haslo.Text;
                     r.Mail = add.prz.t_mejl.Text;
                     r.Link = add.prz.t_link.Text;
-                    // The old record is removed first, then the rebuilt one is inserted at n,
-                    // keeping its position. The view is then rebuilt from scratch.
+                    // The dialog stored the edited record; the old one is removed, the rebuilt one
+                    // shown at n, and the view is then rebuilt from scratch.
                     lista1.DeleteRecord();
                     lista1.AddRow(r, n);
                     lista1.Czysc();

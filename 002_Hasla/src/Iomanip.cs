@@ -218,6 +218,7 @@ namespace Hasla
         {
             set["Psw"][0, 0] = Kodowanie.MD5Kodowanie(haslo);
             PrzekodujCalaBaze(Statyczne.Haslo1, Statyczne.Haslo2,haslo,Statyczne.Haslo2);
+            Statyczne.Haslo1 = haslo;
         }
 
         /// <summary>
@@ -245,6 +246,7 @@ namespace Hasla
         {
             set["Psw"][1, 0] = Kodowanie.MD5Kodowanie(haslo);
             PrzekodujCalaBaze(Statyczne.Haslo1, Statyczne.Haslo2, Statyczne.Haslo1, haslo);
+            Statyczne.Haslo2 = haslo;
         }
 
         /// <summary>

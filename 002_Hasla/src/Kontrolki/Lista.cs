@@ -51,15 +51,16 @@ namespace Hasla.Kontrolki
             for (int i = 0; i < ilosc; i++)
             {
                 // An entry is shown if it is not hidden, or if it is hidden and Dostep_Haslo2 is
-                // set. The row tag is the storage index i, so with entry 1 hidden, rekordy holds
-                // entries 0 and 2 with tags 0 and 2.
+                // set. The row tag is the storage index i, and rekordy keeps the storage order
+                // with null for an entry not shown, so the tag indexes both rekordy and the store.
+                Rekord rekord = null;
                 if ((Statyczne.Io.CzyUkryty(i,RodzajWyswietlaniaPrzegladarki.Hasla.ToString()) && Statyczne.Dostep_Haslo2) ||
                     Statyczne.Io.CzyUkryty(i,RodzajWyswietlaniaPrzegladarki.Hasla.ToString())==false)
                 {
-                    Rekord rekord = Statyczne.Io.GetItem(i,RodzajWyswietlaniaPrzegladarki.Hasla.ToString());
-                    rekordy.Add(rekord);
+                    rekord = Statyczne.Io.GetItem(i,RodzajWyswietlaniaPrzegladarki.Hasla.ToString());
                     AddRow(rekord, i);
                 }
+                rekordy.Add(rekord);
             }
         }
         public void AddRow(Rekord rekord)
@@ -79,6 +80,10 @@ namespace Hasla.Kontrolki
             _lista.Items.Add(li);
             _lista.EndUpdate();
         }
+        /// <summary>
+        /// The record that the selected row shows, found through the row's tag.
+        /// </summary>
+        private Rekord Wybrany { get { return rekordy[(int)_lista.Items[_wyb_row].Tag]; } }
         public void _lista_SelectedIndexChanged(object sender, EventArgs e) //wykonuje się za każdym razem gdy zmienia się wybrany wiersz
         {
             if (_lista.SelectedIndices.Count > 0)
@@ -91,7 +96,7 @@ namespace Hasla.Kontrolki
             {
                 bSave.Enabled = true;
                 bLink.Enabled = true;
-                if (rekordy[_wyb_row].Haslo.Length > 0)
+                if (Wybrany.Haslo.Length > 0)
                     bShowPswd.Enabled = true;
             }else if(_wyb_row!=-2)// nie wybrano żadnego wiersza
             {
@@ -108,7 +113,7 @@ namespace Hasla.Kontrolki
             {
                 // Picking a row always starts with the password masked.
                 _pokazywane_haslo = false;
-                b_info.Text = rm.GetString("Password")+ZakropkowanieHasla(rekordy[_wyb_row].Haslo);
+                b_info.Text = rm.GetString("Password")+ZakropkowanieHasla(Wybrany.Haslo);
             }
         }
         /// <summary>
@@ -140,12 +145,12 @@ namespace Hasla.Kontrolki
         {
             // Only the view is cleared, and rekordy keeps every loaded entry. The tag is the
             // record's position in rekordy, counted over all records, so a match at rekordy[3]
-            // gets tag 3. Empty search text matches every record.
+            // gets tag 3. Empty search text matches every shown record.
             Czysc1();
             int licznik = 0;
             foreach (var rekord in rekordy)
             {
-                if (rekord.Nazwa.Contains(tekst) || rekord.Mail.Contains(tekst) || TagContains(tekst,rekord.Tags))
+                if (rekord != null && (rekord.Nazwa.Contains(tekst) || rekord.Mail.Contains(tekst) || TagContains(tekst,rekord.Tags)))
                 {
                     AddRow(rekord, licznik);
                 }
@@ -157,7 +162,7 @@ namespace Hasla.Kontrolki
         {
             if (_wyb_row < 0)
                 return;
-            string tekst = rekordy[_wyb_row].Haslo.ToString();
+            string tekst = Wybrany.Haslo.ToString();
             // Passing true keeps the password on the clipboard after the application exits.
             Clipboard.SetDataObject(tekst, true);
         }
@@ -166,7 +171,7 @@ namespace Hasla.Kontrolki
         {
             if (_wyb_row < 0)
                 return;
-            string link = rekordy[_wyb_row].Link.ToString();
+            string link = Wybrany.Link.ToString();
             if (link.Length > 0)
             {
                 try
@@ -197,13 +202,13 @@ namespace Hasla.Kontrolki
                 _wyb_row = -2;// nie wybrano żadnego wiersza -2 gdyż -1 oznacza że nie został jeszcze zmieniony
 
             // Only entries with a non-empty password are deleted, and the store is saved to disk
-            // before the row leaves the view.
-            if (_wyb_row > -1 && rekordy[_wyb_row].Haslo.Length > 0)
+            // before the view and rekordy are rebuilt from it.
+            if (_wyb_row > -1 && Wybrany.Haslo.Length > 0)
             { 
-                Statyczne.Io.RemoveItem(_wyb_row,RodzajWyswietlaniaPrzegladarki.Hasla.ToString());
+                Statyczne.Io.RemoveItem((int)_lista.Items[_wyb_row].Tag,RodzajWyswietlaniaPrzegladarki.Hasla.ToString());
                 Statyczne.Io.SaveBinary();
-                _lista.Items.RemoveAt(_wyb_row);
-                _lista.EndUpdate();
+                Czysc();
+                ZaladujListe();
             }
         }
 
@@ -221,7 +226,7 @@ namespace Hasla.Kontrolki
                 }
                 else
                 {
-                    b_info.Text = rm.GetString("Password") + ZakropkowanieHasla(rekordy[_wyb_row].Haslo);
+                    b_info.Text = rm.GetString("Password") + ZakropkowanieHasla(Wybrany.Haslo);
                 }
                 _pokazywane_haslo = !_pokazywane_haslo;
             }
