@@ -29,7 +29,6 @@ namespace Hasla
             b_anuluj.Text = "Cancel";
             b_anuluj.DialogResult = DialogResult.Cancel;
             Controls.AddRange(new Control[] { prz, b_ok, b_anuluj });
-            AcceptButton = b_ok;
             CancelButton = b_anuluj;
         }
 
