@@ -53,6 +53,8 @@ namespace Hasla
                     Statyczne.Haslo2 = t_haslo.Text;
                     Statyczne.Dostep_Haslo2 = true;
                 }
+                // fokus przechodzi dalej, zanim pole hasła zniknie razem z nakładką
+                Parent.SelectNextControl(this, true, true, true, true);
                 Dispose();
             }
             else
