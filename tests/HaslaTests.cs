@@ -66,13 +66,14 @@ namespace Tests
             Statyczne.Io = null;
             Statyczne.Haslo1 = Statyczne.Haslo2 = null;
             Statyczne.Dostep_Haslo2 = false;
+            Form1[] przed = Application.OpenForms.OfType<Form1>().ToArray();
             Login login = new Login();
             login.Show();
             ComboBox lista = Pole<ComboBox>(login, "b_lista");
             lista.SelectedItem = profil;
             Pole<MaskedTextBox>(login, "b_haslo").Text = haslo;
             login.Loguj();
-            return Application.OpenForms.OfType<Form1>().LastOrDefault();
+            return Application.OpenForms.OfType<Form1>().Except(przed).SingleOrDefault();
         }
 
         protected static T Pole<T>(object o, string nazwa)
