@@ -35,6 +35,16 @@ namespace Tests
             return t;
         }
 
+        static SSVTable ZapisaneIWczytane(string plik)
+        {
+            SSVTable o = Osoby();
+            o.Save(plik);
+            o.Dispose();
+            SSVTable t = new SSVTable();
+            t.Load(plik);
+            return t;
+        }
+
         [Fact]
         public void SSV_ZapisIOdczytDajaTeSameKomorki()
         {
@@ -61,11 +71,7 @@ namespace Tests
         public void SSV_SaveBezSciezkiNadpisujePlikIDzialaPonownie()
         {
             string plik = Plik("osoby.ssv");
-            SSVTable o = Osoby();
-            o.Save(plik);
-            o.Dispose();
-            SSVTable t = new SSVTable();
-            t.Load(plik);
+            SSVTable t = ZapisaneIWczytane(plik);
             t.DeleteRow(0);
             t.Save();
             t.Save();
@@ -216,11 +222,7 @@ namespace Tests
         public void Odczyt_InfoKonsolaIKursorWierszy()
         {
             string plik = Plik("osoby.ssv");
-            SSVTable o = Osoby();
-            o.Save(plik);
-            o.Dispose();
-            SSVTable t = new SSVTable();
-            t.Load(plik);
+            SSVTable t = ZapisaneIWczytane(plik);
             Assert.Contains("Liczba wierszy: 2; Liczba kolumn: 3", t.ToString());
             Assert.Contains("Miasto, System.String", t.ToString());
 
