@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Hasla
 {
     /// <summary>
-    /// Nakładka proszącą o hasło. Poprawne hasło zwalnia ją (Dispose), na co czekają wywołujący;
+    /// Nakładka prosząca o hasło. Poprawne hasło zwalnia ją (Dispose), na co czekają wywołujący;
     /// przy złym nakładka zostaje.
     /// </summary>
     public class logowanie : UserControl
