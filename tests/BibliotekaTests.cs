@@ -121,6 +121,22 @@ namespace Tests
         }
 
         [Fact]
+        public void INI_OdczytPoWczytaniuSSVZNaglowkiem()
+        {
+            // wczytanie pliku z naglowkiem wlacza wspolna flage nazw kolumn
+            ZapisaneIWczytane(Plik("osoby.ssv")).Dispose();
+            string plik = Plik("m.ini");
+            SSVTable t = new SSVTable("Miasta");
+            t.AddColumns(new[] { "ID", "Nazwa" });
+            t.AddRow("1", "Gdansk");
+            t.AddRow("2", "Torun");
+            t.SaveINI(plik);
+            SSVTable w = new SSVTable();
+            w.LoadINI(plik);
+            Assert.Equal(new object[] { "2", "Torun" }, w.Wiersze[1].Dane);
+        }
+
+        [Fact]
         public void Binarny_TabelaIZbiorZachowujaNazwy()
         {
             string plik = Plik("t.bin");

@@ -169,6 +169,7 @@ namespace BriraRel.SSV
                 _sr = new StreamReader(_stream, _encoding);
             }
 
+            SSVStatyczne.NazwyKolumn = false;
             SSVTable temp = new SSVTable();
             temp.AddColumn("ID");
             temp.NazwaTabeli = _nastepna_nazwa ?? "Tabela1";
