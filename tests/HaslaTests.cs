@@ -86,6 +86,16 @@ namespace Tests
             Pole<Button>(o, przycisk).PerformClick();
         }
 
+        /// <summary>
+        /// Wpisuje hasło w nakładkę logowanie leżącą na danej kontrolce i zatwierdza je.
+        /// </summary>
+        protected static void PodajHaslo(Control gdzie, string haslo)
+        {
+            logowanie log = gdzie.Controls.OfType<logowanie>().Single();
+            Pole<TextBox>(log, "t_haslo").Text = haslo;
+            Klik(log, "b_ok");
+        }
+
         protected static void Wybierz(Lista lista, int wiersz)
         {
             lista._lista.Items[wiersz].Selected = true;
@@ -205,9 +215,7 @@ namespace Tests
                 a.prz.c_rodzaj.SelectedItem = "Ukryty";
                 Klik(a, "b_ok");
                 // bez ukrytego hasła rekord czeka za nakładką logowanie
-                logowanie log = a.Controls.OfType<logowanie>().Single();
-                Pole<TextBox>(log, "t_haslo").Text = "ukryte2";
-                Klik(log, "b_ok");
+                PodajHaslo(a, "ukryte2");
                 Klik(a, "b_ok");
             });
             Klik(form, "b_add");

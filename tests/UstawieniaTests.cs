@@ -12,13 +12,6 @@ namespace Tests
 {
     public class UstawieniaTests : HaslaBaza
     {
-        static void PodajHaslo(Control gdzie, string haslo)
-        {
-            logowanie log = gdzie.Controls.OfType<logowanie>().Single();
-            Pole<TextBox>(log, "t_haslo").Text = haslo;
-            Klik(log, "b_ok");
-        }
-
         [Fact]
         public void Blokada_ZlymHaslemZostajeUkrytymZnika()
         {
