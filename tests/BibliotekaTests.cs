@@ -104,6 +104,12 @@ namespace Tests
             w.LoadINI(plik);
             Assert.Equal("niebieski", w[0, 1]);
             Assert.Equal(new object[] { "rozmiar", "10", "20", "30" }, w.Wiersze[1].Dane);
+            // zapis z powrotem do wczytanego pliku
+            w.AddRow("jezyk", "pl");
+            w.SaveINI(plik);
+            SSVTable ponownie = new SSVTable();
+            ponownie.LoadINI(plik);
+            Assert.Equal("pl", ponownie[2, 1]);
 
             string plikZbioru = Plik("s.ini");
             SSVSet s = new SSVSet("Zbior");
@@ -118,6 +124,10 @@ namespace Tests
             Assert.Equal("Opcje", ws[0].NazwaTabeli);
             Assert.Equal(2, ws["Opcje"].IloscRows);
             Assert.Equal("wartosc", ws["Inne"][0, 1]);
+            ws.SaveINI(plikZbioru);
+            SSVSet wsPonownie = new SSVSet();
+            wsPonownie.LoadINI(plikZbioru);
+            Assert.Equal("wartosc", wsPonownie["Inne"][0, 1]);
         }
 
         [Fact]

@@ -4,8 +4,8 @@ using System.IO;
 namespace BriraRel.SSV
 {
     /// <summary>
-    /// Each call opens a new FileStream and hands it to SSVINIStream. The most recent stream stays
-    /// referenced in ssvis.
+    /// Each call opens a new FileStream and hands it to SSVINIStream, and closes it once the
+    /// table or set has been read or written.
     /// </summary>
     internal class SSVINI
     {
@@ -26,10 +26,11 @@ namespace BriraRel.SSV
         /// <param name="path">Ścieżka dostępu do pliku.</param>
         public SSVTable Open(string path)
         {
-            // OpenOrCreate means a missing path creates an empty file instead of throwing. The
-            // stream is not closed in this method.
+            // OpenOrCreate means a missing path creates an empty file instead of throwing.
             ssvis = new SSVINIStream(new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite),_enc);
-            return ssvis.Load();
+            SSVTable wynik = ssvis.Load();
+            ssvis.Close();
+            return wynik;
         }
         /// <summary>
         /// Ładuje plik jako SSVSet
@@ -37,7 +38,9 @@ namespace BriraRel.SSV
         public SSVSet OpenSet(string path)
         {
             ssvis = new SSVINIStream(new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite),_enc);
-            return ssvis.LoadSet();
+            SSVSet wynik = ssvis.LoadSet();
+            ssvis.Close();
+            return wynik;
         }
         /// <summary>
         /// Otwiera plik w formacie SSVINI
