@@ -192,6 +192,15 @@ namespace Tests
             Assert.Equal(new[] { "Poczta" }, Widoczne(form.lista1));
             Assert.Equal("login_Poczta", form.lista1._lista.Items[0].SubItems[1].Text);
             Assert.Equal("Poczta@example.com", form.lista1._lista.Items[0].SubItems[3].Text);
+
+            // nieczytelny plik profilu: błąd w Informatorze, plik zostaje, jak był
+            File.WriteAllText("Profiles/Psw_zly.bin", "to nie jest profil");
+            Assert.Null(Zaloguj("zly", "haslo1"));
+            login = Application.OpenForms.OfType<Login>().Last();
+            Assert.True(login.Visible);
+            Assert.True(Pole<Informator>(login, "_informator").Visible);
+            Assert.Equal(StyleInformatora.Blad, Pole<Informator>(login, "_informator").Styl);
+            Assert.Equal("to nie jest profil", File.ReadAllText("Profiles/Psw_zly.bin"));
         }
 
         [Fact]
@@ -265,12 +274,19 @@ namespace Tests
             Profil("dom", "haslo1", "ukryte2");
             Dodaj("Ukryty", "u1", true);
             Dodaj("Widoczny", "w1", false);
+            Dodaj("Nastepny", "n1", false);
             Form1 form = Zaloguj("dom", "haslo1");
-            Assert.Equal(new[] { "Widoczny" }, Widoczne(form.lista1));
+            Assert.Equal(new[] { "Widoczny", "Nastepny" }, Widoczne(form.lista1));
             Wybierz(form.lista1, 0);
             Klik(form.lista1, "bSave");
             Assert.Equal("w1", Clipboard.GetText());
 
+            Klik(form, "bDelete");
+            Assert.Equal(new[] { "Nastepny" }, Widoczne(form.lista1));
+            // po usunięciu następny wiersz kopiuje i usuwa swój rekord
+            Wybierz(form.lista1, 0);
+            Klik(form.lista1, "bSave");
+            Assert.Equal("n1", Clipboard.GetText());
             Klik(form, "bDelete");
             Assert.Empty(Widoczne(form.lista1));
             Assert.Equal(1, Statyczne.Io.IloscWpisow("Hasla"));
@@ -339,6 +355,7 @@ namespace Tests
         {
             Assert.True(Wersja.ToDouble("1.10.0") > Wersja.ToDouble("1.2.3"));
             Assert.True(Wersja.ToDouble("2.0.0") > Wersja.ToDouble("1.999.999"));
+            Assert.True(Wersja.ToDouble("1.3") > Wersja.ToDouble("1.2.5"));
             Assert.Equal(1002003d, Wersja.ToDouble("1.2.3"));
             Assert.Equal(-1d, Wersja.ToDouble("1.x.3"));
             Assert.Equal(-1d, Wersja.ToDouble(""));
@@ -382,8 +399,7 @@ namespace Tests
             Dodaj("Jawny", "j1", false);
             Dodaj("Ukryty", "u1", true);
 
-            io.ZmienHasloPierwsze("nowe1");
-            io.ZmienHasloDrugie("nowe2");
+            io.ZmienHasla("nowe1", "nowe2");
             Dodaj("Po zmianie", "p1", true);
             io.SaveBinary();
 

@@ -29,8 +29,10 @@ namespace Tests
             Assert.True(Statyczne.Dostep_Haslo2);
             Assert.Empty(form.Controls.OfType<logowanie>());
 
-            form.GetType().GetMethod("Form1_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(form, new object[] { null, new KeyEventArgs(Keys.Escape) });
+            // Escape naciśnięty na liście trafia do okna (KeyPreview)
+            Message klawisz = Message.Create(form.lista1._lista.Handle, 0x0100, (IntPtr)Keys.Escape, IntPtr.Zero);
+            typeof(Control).GetMethod("ProcessKeyMessage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(form.lista1._lista, new object[] { klawisz });
             Assert.False(form.lista1.Visible);
         }
 

@@ -53,8 +53,8 @@ namespace Hasla
         }
         private void b_add_Click(object sender, EventArgs e)
         {
-            Adding add = new Adding(KtoraKarta());
-            add.ShowDialog();
+            using (Adding add = new Adding(KtoraKarta()))
+                add.ShowDialog();
             // The list is rebuilt whatever the dialog result, since ShowDialog's return value is
             // ignored.
             lista1.Czysc();
@@ -70,7 +70,7 @@ namespace Hasla
 
         private void Form1_KeyDown(object sender, KeyEventArgs e)
         {
-            if(e.KeyCode == Keys.Escape)
+            if(e.KeyCode == Keys.Escape && !_blokada)
                 Blokuj();
         }
 
@@ -81,8 +81,8 @@ namespace Hasla
 
         private void b_opcje_Click(object sender, EventArgs e)
         {
-            Ustawienia ust = new Ustawienia();
-            ust.ShowDialog();
+            using (Ustawienia ust = new Ustawienia())
+                ust.ShowDialog();
 
             // The form is relocalized only when the settings dialog changed the stored culture.
             if (Application.CurrentCulture.LCID != Statyczne.Culture_info.LCID)
@@ -147,16 +147,16 @@ namespace Hasla
 
         private void b_add_Click_1(object sender, EventArgs e)
         {
-            Adding add = new Adding(KtoraKarta());
-            add.ShowDialog();
+            using (Adding add = new Adding(KtoraKarta()))
+                add.ShowDialog();
             lista1.Czysc();
             lista1.ZaladujListe();
         }
 
         private void bAdd_Click(object sender, EventArgs e)
         {
-            Adding add = new Adding(KtoraKarta());
-            add.ShowDialog();
+            using (Adding add = new Adding(KtoraKarta()))
+                add.ShowDialog();
             lista1.Czysc();
             lista1.ZaladujListe();
         }
@@ -192,13 +192,17 @@ namespace Hasla
                     add.prz.t_link.Text = lista1.rekordy[n].Link.ToString();
                     // A cancelled dialog leaves the record as it was.
                     if (add.ShowDialog() != DialogResult.OK)
+                    {
+                        add.Dispose();
                         return;
+                    }
                     Rekord r = new Rekord();
                     r.Nazwa = add.prz.t_nazwa.Text;
                     r.Login = add.prz.t_login.Text;
                     r.Haslo = add.prz.t_haslo.Text;
                     r.Mail = add.prz.t_mejl.Text;
                     r.Link = add.prz.t_link.Text;
+                    add.Dispose();
                     // The dialog stored the edited record; the old one is removed, the rebuilt one
                     // shown at n, and the view is then rebuilt from scratch.
                     lista1.DeleteRecord();

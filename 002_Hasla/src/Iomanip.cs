@@ -152,7 +152,8 @@ namespace Hasla
                 }
                 catch (Exception)
                 {
-                    
+                    // Nieczytelny plik nie daje pustego zestawu: błąd trafia do wołającego.
+                    throw;
                 }
 
             }

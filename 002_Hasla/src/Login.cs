@@ -68,7 +68,16 @@ namespace Hasla
         {
             if (b_lista.SelectedIndex < 0)
                 return;
-            var iomanip = new Iomanip("Profiles/Psw_" + b_lista.Items[b_lista.SelectedIndex] + ".bin");
+            Iomanip iomanip;
+            try
+            {
+                iomanip = new Iomanip("Profiles/Psw_" + b_lista.Items[b_lista.SelectedIndex] + ".bin");
+            }
+            catch (Exception ex) // nieczytelny plik profilu
+            {
+                _informator.Pokaz(ex.Message, Kontrolki.StyleInformatora.Blad);
+                return;
+            }
             if (iomanip.SprHaslo1(b_haslo.Text))
             {
                 Statyczne.Haslo1 = b_haslo.Text;

@@ -71,12 +71,13 @@ namespace Hasla
         {
             Image img = new Bitmap(size.Width, size.Height);
 
-            Graphics G = Graphics.FromImage(img);
-            Pen kontur = new Pen(Color.FromArgb(150, System.Drawing.Color.White));
-            G.DrawRectangle(kontur, 0, 0, size.Width, size.Height);
-
-            Brush Brush = new SolidBrush(Color.FromArgb(125, Color.White));
-            G.FillRectangle(Brush, 0, 0, size.Width, size.Height);
+            using (Graphics G = Graphics.FromImage(img))
+            using (Pen kontur = new Pen(Color.FromArgb(150, System.Drawing.Color.White)))
+            using (Brush Brush = new SolidBrush(Color.FromArgb(125, Color.White)))
+            {
+                G.DrawRectangle(kontur, 0, 0, size.Width, size.Height);
+                G.FillRectangle(Brush, 0, 0, size.Width, size.Height);
+            }
             return img;
         }
 

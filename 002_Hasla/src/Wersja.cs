@@ -35,7 +35,7 @@ namespace Hasla
             double v = 0;
             for (int x = 0; x <= j; x++)
             {
-                v += tmpInt[x] * Math.Pow(1000d, j - x);
+                v += tmpInt[x] * Math.Pow(1000d, 2 - x);
             }
             return v;
         }

@@ -160,27 +160,29 @@ namespace Hasla.Kontrolki
                     break;
             }
             // Drawn after the fill so the gradient does not cover the line.
-            pe.Graphics.DrawLine(new Pen(Color.Black, 1), new Point(0, Height - 1), new Point(Width, Height - 1));
-            pe.Graphics.DrawLine(new Pen(Color.Gray, 1), new Point(0, Height), new Point(Width, Height));
+            using (Pen czarny = new Pen(Color.Black, 1))
+                pe.Graphics.DrawLine(czarny, new Point(0, Height - 2), new Point(Width, Height - 2));
+            using (Pen szary = new Pen(Color.Gray, 1))
+                pe.Graphics.DrawLine(szary, new Point(0, Height - 1), new Point(Width, Height - 1));
         }
 
         private void Rys_Blad(Graphics g)
         {
             // The gradient runs vertically, from top to bottom.
-            LinearGradientBrush lgb = new LinearGradientBrush(new Point(0,0), new Point(0, Height), Color.FromArgb(255, 74, 11), Color.FromArgb(255, 132, 83));
-            g.FillRectangle(lgb, new Rectangle(0, 0, Width, Height));
+            using (LinearGradientBrush lgb = new LinearGradientBrush(new Point(0,0), new Point(0, Height), Color.FromArgb(255, 74, 11), Color.FromArgb(255, 132, 83)))
+                g.FillRectangle(lgb, new Rectangle(0, 0, Width, Height));
         }
 
         private void Rys_Info(Graphics g)
         {
-            LinearGradientBrush lgb = new LinearGradientBrush(new Point(0, 0), new Point(0, Height), Color.LightSteelBlue, Color.LightSlateGray);
-            g.FillRectangle(lgb, new Rectangle(0, 0, Width, Height));
+            using (LinearGradientBrush lgb = new LinearGradientBrush(new Point(0, 0), new Point(0, Height), Color.LightSteelBlue, Color.LightSlateGray))
+                g.FillRectangle(lgb, new Rectangle(0, 0, Width, Height));
         }
 
         private void Rys_Uwaga(Graphics g)
         {
-            LinearGradientBrush lgb = new LinearGradientBrush(new Point(0, 0), new Point(0, Height), Color.Goldenrod, Color.Gold);
-            g.FillRectangle(lgb, new Rectangle(0, 0, Width, Height));
+            using (LinearGradientBrush lgb = new LinearGradientBrush(new Point(0, 0), new Point(0, Height), Color.Goldenrod, Color.Gold))
+                g.FillRectangle(lgb, new Rectangle(0, 0, Width, Height));
         }
 
         

@@ -176,13 +176,15 @@ namespace Hasla.Kontrolki
             {
                 try
                 {
-                    var p = new Process();
-                    // Shell execute opens the link with its registered handler, such as the
-                    // default browser for a URL. Any failure to start shows the same message as an
-                    // empty link.
-                    p.StartInfo.UseShellExecute = true;
-                    p.StartInfo.FileName = link;
-                    p.Start();
+                    using (var p = new Process())
+                    {
+                        // Shell execute opens the link with its registered handler, such as the
+                        // default browser for a URL. Any failure to start shows the same message as an
+                        // empty link.
+                        p.StartInfo.UseShellExecute = true;
+                        p.StartInfo.FileName = link;
+                        p.Start();
+                    }
                 }
                 catch // błąd, podano nielegalny link
                 {
