@@ -78,6 +78,16 @@ namespace Tests
             t.Dispose();
             Assert.Equal(2, File.ReadAllLines(plik).Length);
             Assert.Throws<SSVException>(() => new SSVTable().Save());
+
+            // Load i Save(sciezka) do innego pliku zwalniaja poprzedni
+            string drugi = Plik("drugi.ssv");
+            t = ZapisaneIWczytane(plik);
+            t.Load(plik);
+            t.Save(drugi);
+            new FileStream(plik, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            t.Load(plik);
+            new FileStream(drugi, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            t.Dispose();
         }
 
         [Fact]
@@ -88,6 +98,13 @@ namespace Tests
             SSVTable t = new SSVTable();
             t.Load(plik);
             Assert.Equal(new[] { "a;b", "x\"y" }, t.GetSSVRow(0));
+            t.Dispose();
+
+            // bez naglowka pierwsza linia jest juz wierszem
+            File.WriteAllText(plik, "a;b\nc;d\n");
+            t.Load(plik);
+            Assert.Equal(2, t.IloscRows);
+            Assert.Equal(new[] { "a", "b" }, t.GetSSVRow(0));
             t.Dispose();
         }
 
@@ -128,6 +145,16 @@ namespace Tests
             SSVSet wsPonownie = new SSVSet();
             wsPonownie.LoadINI(plikZbioru);
             Assert.Equal("wartosc", wsPonownie["Inne"][0, 1]);
+
+            // pusta tabela i pusty zbior wracaja puste; brak pliku to blad, a plik nie powstaje
+            new SSVTable("Pusta").SaveINI(plik);
+            w.LoadINI(plik);
+            Assert.Equal(0, w.IloscRows);
+            new SSVSet().SaveINI(plikZbioru);
+            ws.LoadINI(plikZbioru);
+            Assert.Equal(0, ws.IloscTabel);
+            Assert.Throws<FileNotFoundException>(() => w.LoadINI(Plik("brak.ini")));
+            Assert.False(File.Exists(Plik("brak.ini")));
         }
 
         [Fact]
@@ -180,6 +207,16 @@ namespace Tests
             DataTable z = t.Konwertuj();
             Assert.Equal("Ceny", z.TableName);
             Assert.Equal("chleb", z.Rows[0]["Towar"]);
+            Assert.Equal(new[] { "chleb", "4" }, t.GetSSVRow(0));
+
+            // z nazwami kolumn puste i wstawione wiersze dostaja kolumny tabeli
+            SSVTable n = new SSVTable(dt);
+            n.AddRow();
+            n.Wiersze.Add();
+            n.Wiersze.Insert(new object[] { "maslo", 7 }, 0);
+            Assert.Equal(4, n.IloscRows);
+            Assert.Equal(7, n.Wiersze[0].PobierzWartosc("Cena"));
+            Assert.Throws<SSVException>(() => n.Wiersze.Insert(new object[] { "ser" }, 0));
 
             DataSet ds = new DataSet("Sklep");
             ds.Tables.Add(dt);
@@ -195,8 +232,13 @@ namespace Tests
             string ssv = Plik("c.ssv");
             t.Save(ssv);
             t.Dispose();
-            DataTable zPliku = new SSVTable().Konwertuj(ssv);
+            SSVTable k = ZapisaneIWczytane(Plik("osoby.ssv"));
+            DataTable zPliku = k.Konwertuj(ssv);
             Assert.Equal("4", zPliku.Rows[0]["Cena"]);
+            // zamkniety jest tylko plik konwersji; wlasny plik tabeli dalej przyjmuje Save()
+            new FileStream(ssv, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            k.Save();
+            k.Dispose();
             Assert.Throws<SSVException>(() => new SSVTable().Konwertuj(Plik("brak.ssv")));
         }
 
@@ -239,9 +281,13 @@ namespace Tests
             s.Delete("A");
             Assert.Same(t, s[0]);
             Assert.Throws<SSVIndexOutOfRange>(() => s["A"]);
+            s.Delete("Brak");
+            Assert.Equal(1, s.IloscTabel);
             SSVTableList lista = new SSVTableList(t);
+            SSVTableList kopia = new SSVTableList(lista);
             lista.Delete(t);
             Assert.Equal(0, lista.IloscTabel);
+            Assert.Same(t, kopia[0]);
         }
 
         [Fact]

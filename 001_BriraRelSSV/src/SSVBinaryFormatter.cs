@@ -36,10 +36,10 @@ namespace BriraRel.SSV
         {
             IFormatter formatter = new BinaryFormatter();
 
-            Stream s = new FileStream(path,
-                FileMode.Open, FileAccess.Read, FileShare.Read);
-            OkrojonaTabela o2 = (OkrojonaTabela)formatter.Deserialize(s);
-            s.Close();
+            OkrojonaTabela o2;
+            using (Stream s = new FileStream(path,
+                FileMode.Open, FileAccess.Read, FileShare.Read))
+                o2 = (OkrojonaTabela)formatter.Deserialize(s);
 
             SSVTable ssv = new SSVTable();
             ssv.kolumny = o2.kolumny;
@@ -53,10 +53,10 @@ namespace BriraRel.SSV
         {
             IFormatter formatter = new BinaryFormatter();
 
-            Stream s = new FileStream(path,
-                FileMode.Open, FileAccess.Read, FileShare.Read);
-            OkrojonaTabela o2 = (OkrojonaTabela)formatter.Deserialize(s);
-            s.Close();
+            OkrojonaTabela o2;
+            using (Stream s = new FileStream(path,
+                FileMode.Open, FileAccess.Read, FileShare.Read))
+                o2 = (OkrojonaTabela)formatter.Deserialize(s);
 
             svtable.kolumny = o2.kolumny;
             svtable.wiersze = o2.wiersze;
@@ -67,10 +67,10 @@ namespace BriraRel.SSV
         {
             IFormatter formatter = new BinaryFormatter();
 
-            Stream s = new FileStream(path,
-                FileMode.Open, FileAccess.Read, FileShare.Read);
-            OkrojonySet o2 = (OkrojonySet)formatter.Deserialize(s);
-            s.Close();
+            OkrojonySet o2;
+            using (Stream s = new FileStream(path,
+                FileMode.Open, FileAccess.Read, FileShare.Read))
+                o2 = (OkrojonySet)formatter.Deserialize(s);
 
             return o2.Konwertuj();
         }
@@ -79,12 +79,12 @@ namespace BriraRel.SSV
         {
             IFormatter formatter = new BinaryFormatter();
 
-            Stream s = new FileStream(path,
-                FileMode.Open, FileAccess.Read, FileShare.Read);
-            OkrojonySet o2 = (OkrojonySet)formatter.Deserialize(s);
+            OkrojonySet o2;
+            using (Stream s = new FileStream(path,
+                FileMode.Open, FileAccess.Read, FileShare.Read))
+                o2 = (OkrojonySet)formatter.Deserialize(s);
             Namespace = o2.Namespace;
             tabele.AddRange(o2.Konwertuj().Tabele);
-            s.Close();
         }
     }
 

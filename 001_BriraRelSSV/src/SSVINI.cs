@@ -26,8 +26,8 @@ namespace BriraRel.SSV
         /// <param name="path">Ścieżka dostępu do pliku.</param>
         public SSVTable Open(string path)
         {
-            // OpenOrCreate means a missing path creates an empty file instead of throwing.
-            ssvis = new SSVINIStream(new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite),_enc);
+            // A missing path throws FileNotFoundException; no file is created.
+            ssvis = new SSVINIStream(new FileStream(path, FileMode.Open, FileAccess.ReadWrite),_enc);
             SSVTable wynik = ssvis.Load();
             ssvis.Close();
             return wynik;
@@ -37,7 +37,7 @@ namespace BriraRel.SSV
         /// </summary>
         public SSVSet OpenSet(string path)
         {
-            ssvis = new SSVINIStream(new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite),_enc);
+            ssvis = new SSVINIStream(new FileStream(path, FileMode.Open, FileAccess.ReadWrite),_enc);
             SSVSet wynik = ssvis.LoadSet();
             ssvis.Close();
             return wynik;
@@ -49,8 +49,9 @@ namespace BriraRel.SSV
         public SSVWierszeList Open(string path, ref SSVKolumnyList kolumny)
         {
             // The caller's column list is replaced by the loaded table's list, so the returned
-            // rows and the caller's columns share one list object.
-            SSVTable a = Open(path);
+            // rows and the caller's columns share one list object. A file with no rows gives an
+            // empty table.
+            SSVTable a = Open(path) ?? new SSVTable();
             kolumny = a.Kolumny;
             return a.Wiersze;
         }

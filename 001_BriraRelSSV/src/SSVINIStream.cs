@@ -92,7 +92,9 @@ namespace BriraRel.SSV
 
             set = false;
 
-            _sw.Flush();
+            // A set with no tables never made a writer.
+            if (_sw != null)
+                _sw.Flush();
 
             _stream.Position = 0;
         }
@@ -152,7 +154,7 @@ namespace BriraRel.SSV
         {
             for (int X = 0; X < _akt_zapis; X++)
             {
-                if (nazwa == _data[X, 0])
+                if (Equals(nazwa, _data[X, 0]))
                     return false;
             }
             return true;
@@ -221,6 +223,8 @@ namespace BriraRel.SSV
         private object[] ParsujWiersz(string wiersz)
         {
             int indexOf = wiersz.IndexOf('=');
+            // A line without '=' is a key with no value.
+            if (indexOf < 0) return new object[] { wiersz };
 
             string nazwa = wiersz.Substring(0, indexOf).Trim();
             string wartosc = wiersz.Substring(indexOf + 1, wiersz.Length - indexOf - 1).Trim();
@@ -237,10 +241,10 @@ namespace BriraRel.SSV
                 wartosc = wartosc.Remove(0, 1);
 
                 int indexOf2 = wartosc.IndexOf('}');
-                wartosc = wartosc.Remove(indexOf2);
-
                 if (indexOf2 <= 0)
                     throw new SSVException("B³¹d! Z³a sk³adnia!");
+
+                wartosc = wartosc.Remove(indexOf2);
 
                 List<string> values = new List<string>();
                 int current = 0;

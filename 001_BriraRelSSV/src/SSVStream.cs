@@ -51,7 +51,8 @@ namespace BriraRel.SSV
                         wiersze = new SSVWierszeList();
                     }
                     wiersz++;
-                    continue;
+                    // Without a specification the first line is already data.
+                    if (SSVStatyczne.NazwyKolumn) continue;
                 }
                 
                 if(SSVStatyczne.NazwyKolumn)
@@ -86,7 +87,7 @@ namespace BriraRel.SSV
         internal string[] GetSSVLine(int numer)
         {
             stream.Position = 0;
-            reader = new StreamReader(stream);
+            reader = new StreamReader(stream, _enc);
             string ciag = null;
             for (int X = 0; X <= numer; X++)
             {
@@ -100,7 +101,7 @@ namespace BriraRel.SSV
         }
         internal string[] GetSSVLine()
         {
-            reader = new StreamReader(stream);
+            reader = new StreamReader(stream, _enc);
             string ciag = reader.ReadLine();
 
             return Konwertuj(ciag);
@@ -258,9 +259,9 @@ namespace BriraRel.SSV
 
         internal static void ZmienSeparator(string path_Wejscie, string path_Wyjscie, char stary, char nowy)
         {
-            Stream wej = new FileStream(path_Wejscie, FileMode.Open, FileAccess.Read);
-            Stream wyj = new FileStream(path_Wyjscie, FileMode.OpenOrCreate, FileAccess.Write);
-            ZmienSeparator(wej, wyj, stary, nowy);
+            using (Stream wej = new FileStream(path_Wejscie, FileMode.Open, FileAccess.Read))
+            using (Stream wyj = new FileStream(path_Wyjscie, FileMode.Create, FileAccess.Write))
+                ZmienSeparator(wej, wyj, stary, nowy);
         }
 
         internal static void ZmienSeparator(Stream stream_Wejscie, Stream stream_Wyjscie, char stary, char nowy)

@@ -169,7 +169,8 @@ namespace BriraRel.SSV
         public void Load(string path, Encoding enc, string nazwa)
         {
             // OpenOrCreate turns a missing file into an empty one. The stream stays open in
-            // _stream so that a later Save() can write to it.
+            // _stream so that a later Save() can write to it; the previous one is closed first.
+            if (_stream != null) _stream.Close();
             Stream fss = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
             Load(fss, enc);
             // The name is set after the data loads, so a failed load leaves the old name in place.
@@ -253,8 +254,9 @@ namespace BriraRel.SSV
         /// <param name="nazwa_pliku">Ścieżka dostępu do nowego pliku w formacie SSV.</param>
         public void Save(string nazwa_pliku)
         {
-            // Replaces _stream, so later calls to Save() target this file. Any previous stream is
-            // not closed here.
+            // Replaces _stream, so later calls to Save() target this file. The previous stream is
+            // closed first.
+            if (_stream != null) _stream.Close();
             _stream = new FileStream(nazwa_pliku, FileMode.OpenOrCreate, FileAccess.ReadWrite);
             Save();
         }
@@ -383,10 +385,8 @@ namespace BriraRel.SSV
         /// </summary>
         public void AddRow()
         {
-            // With names on, a one-cell array is passed on. The SSVWiersz constructor then accepts
-            // it only when the table has exactly one column.
-            if (SSVStatyczne.NazwyKolumn) AddRow(new object[1]);
-            else AddRow(new object[IloscCols]);
+            // One empty cell per column, which the SSVWiersz constructor accepts with names on.
+            AddRow(new object[IloscCols]);
         }
         /// <summary>
         /// Usuwa wiersz.
@@ -667,9 +667,9 @@ namespace BriraRel.SSV
         /// <param name="numer_wiersza">Numer wiersza do pobrania bazując na 0.</param>
         public string[] GetSSVRow(int numer_wiersza)
         {
-            // The cast only succeeds when the row's array really is a string[]. An object[]
-            // holding strings throws InvalidCastException.
-            if (numer_wiersza < IloscRows) return (string[])wiersze[numer_wiersza].Dane;
+            // A row read from text is a string[] and is returned as it is; any other row's cells
+            // are turned into text.
+            if (numer_wiersza < IloscRows) return wiersze[numer_wiersza].Dane as string[] ?? Array.ConvertAll(wiersze[numer_wiersza].Dane, Convert.ToString);
             else throw new SSVIndexOutOfRange();
         }
         /// <summary>
@@ -738,14 +738,12 @@ namespace BriraRel.SSV
         {
             if (File.Exists(path))
             {
-                SSVStream _ssvs = null, ssvs;
-                if (_stream != null) _ssvs = new SSVStream(_stream);
-                ssvs = new SSVStream(new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite));
+                SSVStream ssvs = new SSVStream(new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite));
                 // Rows, and possibly columns, are replaced by the file contents before the
                 // conversion runs.
                 this.wiersze = ssvs.GetAllData(ref kolumny);
                 DataTable dt = Konw();
-                if (_ssvs != null) ssvs = _ssvs;
+                // Only the file opened here is closed; the table's own stream stays open.
                 ssvs.Dispose();
                 return dt;
             }

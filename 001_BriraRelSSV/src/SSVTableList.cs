@@ -43,7 +43,7 @@ namespace BriraRel.SSV
 
         // konstruktor 4
         public SSVTableList(SSVTableList tabele)
-            : this() { _tabele = tabele._tabele; }
+            : this() { _tabele.AddRange(tabele._tabele); }
 
         internal SSVTableList(List<SSVTable> tabele) : this() { _tabele = tabele; }
 
@@ -158,7 +158,7 @@ namespace BriraRel.SSV
 
         public void Delete(string nazwa)
         {
-            _tabele.RemoveAt(NumerTabeli(nazwa));
+            Delete(NumerTabeli(nazwa));
         }
         #endregion
 

@@ -114,7 +114,8 @@ namespace BriraRel.SSV
         /// <param name="zastap">Zastępowanie starego wierszu?</param>
         public void Insert(object[] wiersz, int miejsce, bool zastap)
         {
-            Insert(new SSVWiersz(wiersz), miejsce, zastap);
+            // As in Add, a row built while column names are in use is bound to the column list.
+            Insert(SSVStatyczne.NazwyKolumn ? new SSVWiersz(kolumny, wiersz) : new SSVWiersz(wiersz), miejsce, zastap);
         }
         /// <summary>
         /// Wstaw nowy wiersz na koniec tabeli
@@ -183,9 +184,9 @@ namespace BriraRel.SSV
         public void Add()
         {
             if (SSVStatyczne.NazwyKolumn)
-                Add(new object[1]);
-            else
                 Add(new object[kolumny.IloscCols]);
+            else
+                Add(new object[1]);
         }
         /// <summary>
         /// Usuń dany wiersz z tabeli
