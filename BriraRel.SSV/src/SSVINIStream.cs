@@ -242,7 +242,7 @@ namespace BriraRel.SSV
 
                 int indexOf2 = wartosc.IndexOf('}');
                 if (indexOf2 <= 0)
-                    throw new SSVException("B³¹d! Z³a sk³adnia!");
+                    throw new SSVException("Błąd! Zła składnia!");
 
                 wartosc = wartosc.Remove(indexOf2);
 

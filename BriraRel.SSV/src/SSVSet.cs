@@ -86,10 +86,10 @@ namespace BriraRel.SSV
 
         #region zaladowanie i zapis z/do pliku XML
         /// <summary>
-        ///  Importuje i ??aduje zawartoœæ pliku XML do zbioru danych.
+        ///  Importuje i ładuje zawartość pliku XML do zbioru danych.
         /// </summary>
         /// <param name="path">
-        /// ?cie¿ka do pliku XML
+        /// Ścieżka do pliku XML
         /// </param>
         public void ReadXML(string path)
         {
@@ -99,10 +99,10 @@ namespace BriraRel.SSV
         }
 
         /// <summary>
-        ///  Zapisuje zawartoœæ zbioru danych do pliku XML.
+        ///  Zapisuje zawartość zbioru danych do pliku XML.
         /// </summary>
         /// <param name="path">
-        /// ?cie¿ka do pliku XML
+        /// Ścieżka do pliku XML
         /// </param>
         public void WriteXML(string path)
         {
@@ -167,7 +167,7 @@ namespace BriraRel.SSV
         }
 
         /// <summary>
-        /// Dodaje tabelê SSV do zbioru tabel
+        /// Dodaje tabelę SSV do zbioru tabel
         /// </summary>
         public void Add(SSVTable svtable)
         {
@@ -175,7 +175,7 @@ namespace BriraRel.SSV
         }
 
         /// <summary>
-        /// Dodaje tabelê o podanej nazwie, w przypadku jej nieistnienia
+        /// Dodaje tabelę o podanej nazwie, w przypadku jej nieistnienia
         /// </summary>
         public void Add(string nazwa_tabeli)
         {

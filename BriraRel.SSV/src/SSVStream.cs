@@ -288,10 +288,10 @@ namespace BriraRel.SSV
         /// Konwertuje plik CSV na SSV
         /// </summary>
         /// <param name="path_Wejscie">
-        /// Œcie¿ka pliku CSV do konwertowania
+        /// Ścieżka pliku CSV do konwertowania
         /// </param>
         /// <param name="path_Wyjscie">
-        /// Œcie¿ka zwracanego pliku SSV
+        /// Ścieżka zwracanego pliku SSV
         /// </param>
         public static void PrzekonwertujZCSV(string path_Wejscie, string path_Wyjscie)
         {
