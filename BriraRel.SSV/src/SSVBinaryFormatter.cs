@@ -36,15 +36,15 @@ namespace BriraRel.SSV
         {
             IFormatter formatter = new BinaryFormatter();
 
-            OkrojonaTabela o2;
+            OkrojonaTabela okrojona;
             using (Stream s = new FileStream(path,
                 FileMode.Open, FileAccess.Read, FileShare.Read))
-                o2 = (OkrojonaTabela)formatter.Deserialize(s);
+                okrojona = (OkrojonaTabela)formatter.Deserialize(s);
 
             SSVTable ssv = new SSVTable();
-            ssv.kolumny = o2.kolumny;
-            ssv.wiersze = o2.wiersze;
-            ssv.NazwaTabeli = o2.nazwaTabeli;
+            ssv.kolumny = okrojona.kolumny;
+            ssv.wiersze = okrojona.wiersze;
+            ssv.NazwaTabeli = okrojona.nazwaTabeli;
 
             return ssv;
         }
@@ -53,38 +53,38 @@ namespace BriraRel.SSV
         {
             IFormatter formatter = new BinaryFormatter();
 
-            OkrojonaTabela o2;
+            OkrojonaTabela okrojona;
             using (Stream s = new FileStream(path,
                 FileMode.Open, FileAccess.Read, FileShare.Read))
-                o2 = (OkrojonaTabela)formatter.Deserialize(s);
+                okrojona = (OkrojonaTabela)formatter.Deserialize(s);
 
-            svtable.kolumny = o2.kolumny;
-            svtable.wiersze = o2.wiersze;
-            svtable.NazwaTabeli = o2.nazwaTabeli;
+            svtable.kolumny = okrojona.kolumny;
+            svtable.wiersze = okrojona.wiersze;
+            svtable.NazwaTabeli = okrojona.nazwaTabeli;
         }
 
         internal static SSVSet LoadSet(string path)
         {
             IFormatter formatter = new BinaryFormatter();
 
-            OkrojonySet o2;
+            OkrojonySet okrojony;
             using (Stream s = new FileStream(path,
                 FileMode.Open, FileAccess.Read, FileShare.Read))
-                o2 = (OkrojonySet)formatter.Deserialize(s);
+                okrojony = (OkrojonySet)formatter.Deserialize(s);
 
-            return o2.Konwertuj();
+            return okrojony.Konwertuj();
         }
 
         internal static void LoadSet(string path, ref string Namespace, ref SSVTableList tabele)
         {
             IFormatter formatter = new BinaryFormatter();
 
-            OkrojonySet o2;
+            OkrojonySet okrojony;
             using (Stream s = new FileStream(path,
                 FileMode.Open, FileAccess.Read, FileShare.Read))
-                o2 = (OkrojonySet)formatter.Deserialize(s);
-            Namespace = o2.Namespace;
-            tabele.AddRange(o2.Konwertuj().Tabele);
+                okrojony = (OkrojonySet)formatter.Deserialize(s);
+            Namespace = okrojony.Namespace;
+            tabele.AddRange(okrojony.Konwertuj().Tabele);
         }
     }
 

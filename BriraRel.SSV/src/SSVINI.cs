@@ -51,9 +51,9 @@ namespace BriraRel.SSV
             // The caller's column list is replaced by the loaded table's list, so the returned
             // rows and the caller's columns share one list object. A file with no rows gives an
             // empty table.
-            SSVTable a = Open(path) ?? new SSVTable();
-            kolumny = a.Kolumny;
-            return a.Wiersze;
+            SSVTable tabela = Open(path) ?? new SSVTable();
+            kolumny = tabela.Kolumny;
+            return tabela.Wiersze;
         }
         /// <summary>
         /// Zapisuje tabelę jako SSVINI.
