@@ -230,11 +230,7 @@ namespace BriraRel.SSV
             string wartosc = wiersz.Substring(indexOf + 1, wiersz.Length - indexOf - 1).Trim();
 
             if (wartosc.Length <= 0)
-            {
-                object[] nazwa1 = new object[1];
-                nazwa1[0] = nazwa;
-                return nazwa1;
-            }
+                return new object[] { nazwa };
 
             if (wartosc[0] == '{')
             {
@@ -274,10 +270,7 @@ namespace BriraRel.SSV
                 return temp;
             }
 
-            object[] temp2 = new object[2];
-            temp2[0] = nazwa;
-            temp2[1] = wartosc;
-            return temp2;
+            return new object[] { nazwa, wartosc };
         }
     }
 }

@@ -131,10 +131,7 @@ namespace BriraRel.SSV
 
             for (int X = 0; X < IloscTabel; X++)
             {
-                DataTable dt = new DataTable();
-                dt = this[X].Konwertuj();
-
-                ds.Tables.Add(dt);
+                ds.Tables.Add(this[X].Konwertuj());
             }
             
             return ds;

@@ -1,5 +1,3 @@
-using BriraRel.SSV;
-
 namespace BriraRel.SSV
 {
     static class SSVStatyczne

@@ -275,7 +275,7 @@ namespace BriraRel.SSV
                     ciag += reader.ReadLine() + Environment.NewLine;
 
                 ciag = ciag.Replace(stary, nowy);
-                ciag = ciag.Insert(0, "//");
+                ciag = ciag.Insert(0, SSVStatyczne.WygladSpecyfikacji);
 
                 StreamWriter writer = new StreamWriter(stream_Wyjscie);
                 writer.Write(ciag);
