@@ -63,9 +63,7 @@ namespace Hasla
 
         private RodzajWyswietlaniaPrzegladarki KtoraKarta()
         {
-            RodzajWyswietlaniaPrzegladarki rw;
-            rw = RodzajWyswietlaniaPrzegladarki.Hasla; 
-            return rw;
+            return RodzajWyswietlaniaPrzegladarki.Hasla;
         }
 
         private void Form1_KeyDown(object sender, KeyEventArgs e)
@@ -185,11 +183,11 @@ namespace Hasla
                 if (lista1.rekordy[n].Haslo.Length > 0)
                 {
                     Adding add = new Adding(KtoraKarta());
-                    add.prz.t_nazwa.Text = lista1.rekordy[n].Nazwa.ToString();
-                    add.prz.t_login.Text = lista1.rekordy[n].Login.ToString();
-                    add.prz.t_haslo.Text = lista1.rekordy[n].Haslo.ToString();
-                    add.prz.t_mejl.Text = lista1.rekordy[n].Mail.ToString();
-                    add.prz.t_link.Text = lista1.rekordy[n].Link.ToString();
+                    add.prz.t_nazwa.Text = lista1.rekordy[n].Nazwa;
+                    add.prz.t_login.Text = lista1.rekordy[n].Login;
+                    add.prz.t_haslo.Text = lista1.rekordy[n].Haslo;
+                    add.prz.t_mejl.Text = lista1.rekordy[n].Mail;
+                    add.prz.t_link.Text = lista1.rekordy[n].Link;
                     // A cancelled dialog leaves the record as it was.
                     if (add.ShowDialog() != DialogResult.OK)
                     {

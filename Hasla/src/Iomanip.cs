@@ -174,7 +174,7 @@ namespace Hasla
             ustaw.MaskujHasla = true;
             ustaw.PasswordChar = '●';
 
-            settings.AddRow((object)ustaw);
+            settings.AddRow(ustaw);
             return settings;
         }
 
@@ -310,9 +310,7 @@ namespace Hasla
         /// <returns></returns>
         internal int IloscWpisow(string tabela)
         {
-            int wyn = set[tabela].IloscRows;
-            return wyn;
-            
+            return set[tabela].IloscRows;
         }
 
         /// <summary>

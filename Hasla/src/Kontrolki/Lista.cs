@@ -162,16 +162,15 @@ namespace Hasla.Kontrolki
         {
             if (_wyb_row < 0)
                 return;
-            string tekst = Wybrany.Haslo.ToString();
             // Passing true keeps the password on the clipboard after the application exits.
-            Clipboard.SetDataObject(tekst, true);
+            Clipboard.SetDataObject(Wybrany.Haslo, true);
         }
 
         private void bLink_Click(object sender, EventArgs e)
         {
             if (_wyb_row < 0)
                 return;
-            string link = Wybrany.Link.ToString();
+            string link = Wybrany.Link;
             if (link.Length > 0)
             {
                 try
@@ -220,11 +219,7 @@ namespace Hasla.Kontrolki
             {
                 if (_pokazywane_haslo == false)
                 {
-                    int wybranyTag = _wyb_row;
-                    // The tag maps the visible row back to rekordy; if it does not parse, the row
-                    // index is used.
-                    int.TryParse(_lista.Items[_wyb_row].Tag.ToString(), out wybranyTag);
-                    b_info.Text = rekordy[wybranyTag].Haslo;
+                    b_info.Text = Wybrany.Haslo;
                 }
                 else
                 {
