@@ -107,12 +107,12 @@ namespace Hasla
         /// <returns></returns>
         internal string[] Autouzupelnienia(string Rodzaj)
         {
-            string[] aa=new string[set["A_"+Rodzaj].IloscRows];
+            string[] wynik=new string[set["A_"+Rodzaj].IloscRows];
             for (int i = 0; i < set["A_" + Rodzaj].IloscRows; i++)
             {
-                aa[i] = set["A_" + Rodzaj][i, 0].ToString();
+                wynik[i] = set["A_" + Rodzaj][i, 0].ToString();
             }
-            return aa;
+            return wynik;
         }
 
         /// <summary>
@@ -205,10 +205,10 @@ namespace Hasla
         /// <summary>
         /// Save xml
         /// </summary>
-        /// <param name="path1"></param>
-        internal void SaveXML(string path1)
+        /// <param name="path"></param>
+        internal void SaveXML(string path)
         {
-            set.WriteXML(path1);
+            set.WriteXML(path);
         }
 
         /// <summary>

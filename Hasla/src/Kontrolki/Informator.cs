@@ -63,7 +63,7 @@ namespace Hasla.Kontrolki
             this.Controls.Add(this.b_close);
             this.Controls.Add(this.l_info);
             this.Font = new System.Drawing.Font("Calibri", 9F);
-            this.Resize += new System.EventHandler(this.CustomControl1_Resize);
+            this.Resize += new System.EventHandler(this.Informator_Resize);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -76,7 +76,7 @@ namespace Hasla.Kontrolki
 
         StyleInformatora _styl;
 
-        private void CustomControl1_Resize(object sender, EventArgs e)
+        private void Informator_Resize(object sender, EventArgs e)
         {
             // Keeps the close button 2 pixels from the right edge, centred vertically. Height 20
             // with a 10-pixel button gives y = (20 - 2 - 10) / 2 = 4.

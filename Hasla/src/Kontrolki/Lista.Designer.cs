@@ -82,7 +82,7 @@ namespace Hasla.Kontrolki
             this.bShowPswd.Name = "bShowPswd";
             this.toolTip1.SetToolTip(this.bShowPswd, resources.GetString("bShowPswd.ToolTip"));
             this.bShowPswd.UseVisualStyleBackColor = true;
-            this.bShowPswd.Click += new System.EventHandler(this.bShowPswd_Click_1);
+            this.bShowPswd.Click += new System.EventHandler(this.bShowPswd_Click);
             // 
             // bLink
             // 
@@ -100,7 +100,7 @@ namespace Hasla.Kontrolki
             this.bSave.Name = "bSave";
             this.toolTip1.SetToolTip(this.bSave, resources.GetString("bSave.ToolTip"));
             this.bSave.UseVisualStyleBackColor = true;
-            this.bSave.Click += new System.EventHandler(this.bSave_Click_1);
+            this.bSave.Click += new System.EventHandler(this.bSave_Click);
             // 
             // label1
             // 

@@ -41,7 +41,7 @@ namespace Hasla.Kontrolki
             _lista.Items.Clear(); //czyszczenie listy 
             rekordy.Clear();
         }
-        public void Czysc1() //czysci tylko liste z GUI lista zawierająca wyniki szukania
+        public void CzyscWidok() //czysci tylko liste z GUI lista zawierająca wyniki szukania
         {
             _lista.Items.Clear();
         }
@@ -146,7 +146,7 @@ namespace Hasla.Kontrolki
             // Only the view is cleared, and rekordy keeps every loaded entry. The tag is the
             // record's position in rekordy, counted over all records, so a match at rekordy[3]
             // gets tag 3. Empty search text matches every shown record.
-            Czysc1();
+            CzyscWidok();
             int licznik = 0;
             foreach (var rekord in rekordy)
             {
@@ -158,7 +158,7 @@ namespace Hasla.Kontrolki
             }
         }
         // wydarzenia
-        private void bSave_Click_1(object sender, EventArgs e)
+        private void bSave_Click(object sender, EventArgs e)
         {
             if (_wyb_row < 0)
                 return;
@@ -213,7 +213,7 @@ namespace Hasla.Kontrolki
             }
         }
 
-        private void bShowPswd_Click_1(object sender, EventArgs e)
+        private void bShowPswd_Click(object sender, EventArgs e)
         {
             if (_wyb_row > -1)
             {
